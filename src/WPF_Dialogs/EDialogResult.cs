@@ -1,0 +1,10 @@
+namespace WPF_Dialogs
+{
+    public enum EDialogResult
+    {
+        OK,
+        Cancel,
+        Yes,
+        No
+    }
+}
