@@ -33,14 +33,15 @@ namespace WPF_Dialogs.Dialogs
             void add(ItemsControl parent, string path, int depth)
             {
                 TreeViewItem item = new TreeViewItem { Header = depth == 0 ? path : Path.GetFileName(path), Tag = path };
-                if (getSubfolders(path, depth).Length > 0)
+                string[] subs = getSubfolders(path, depth);
+                if (subs.Length > 0)
                     item.Items.Add("");
                 item.Expanded += (s, e) =>
                 {
                     if (!item.Items.Contains(""))
                         return;
                     item.Items.Clear();
-                    foreach (string sub in getSubfolders(path, depth))
+                    foreach (string sub in subs)
                         add(item, sub, depth + 1);
                 };
                 parent.Items.Add(item);
